@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DeepL.Views.Quicky
+{
+    internal class AssemblyInfo
+    {
+    }
+}

@@ -129,6 +129,9 @@ namespace DeepL.Views.Quicky
 
         private void ButtonBase_OnClick(object sender, RoutedEventArgs e) => Close();
 
+        private void TargetLanguageSelectionButton_OnClick(object sender, RoutedEventArgs e) =>
+            TargetLanguageSelectionPopup.IsOpen = true;
+
         private void Popup_OnOpened(object sender, EventArgs e) => PopupScrollViewer.ScrollToTop();
     }
 }
